@@ -1,0 +1,10 @@
+using System;
+
+namespace Torrimex.Navsuite.Common
+{
+	[Flags]
+	public enum MasterStatusFlags
+	{
+		None = 0
+	}
+}
