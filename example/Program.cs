@@ -21,17 +21,18 @@ namespace Torrimex.Navsuite.Example
 		public static void Main(string[] args)
 		{
 			MasterWatcher watcher = new MasterWatcher();
+			MethodInfo handler = null;
+			foreach (MethodInfo method in typeof(MasterWatcher).GetMethods())
+			{
+				EventHandlerAttribute attribute = method.GetCustomAttribute<EventHandlerAttribute>();
+				if (attribute != null && attribute.Type == typeof(SetMasterEventArgs))
+				{
+					handler = method;
+				}
+			}
 			foreach (string node in args)
 			{
-				SetMasterEventArgs e = new SetMasterEventArgs(node);
-				foreach (MethodInfo method in typeof(MasterWatcher).GetMethods())
-				{
-					EventHandlerAttribute handler = method.GetCustomAttribute<EventHandlerAttribute>();
-					if (handler != null && handler.Type == e.GetType())
-					{
-						method.Invoke(watcher, new object[] {e});
-					}
-				}
+				handler.Invoke(watcher, new object[] {new SetMasterEventArgs(node)});
 			}
 		}
 	}
