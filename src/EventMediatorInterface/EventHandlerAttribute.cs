@@ -20,7 +20,7 @@ namespace Torrimex.Navsuite.EventMediatorInterface
 		
 		public EventHandlerAttribute(System.Type type, bool marshalToGuiThread)
 		{
-			if ((object)type == null)
+			if (type == null)
 			{
 				throw new EventMediatorException("type cannot be null");
 			}
